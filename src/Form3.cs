@@ -562,6 +562,7 @@ namespace Cloner_V
                 createVM.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
                 createVM.Start();
                 createVM.WaitForExit();
+                createVM.Dispose();
             }
 
             Hide();

@@ -243,22 +243,22 @@ namespace Cloner_V
             [System.Diagnostics.DebuggerNonUserCode(), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                var handleradd = new System.Windows.Forms.MouseEventHandler(Panel1_MouseDown);
-                var handlerremove = new System.Windows.Forms.MouseEventHandler(Panel1_MouseUp);
-                var handlerremove1 = new System.Windows.Forms.MouseEventHandler(Panel1_MouseMove);
+                var mouseDownHandler = new System.Windows.Forms.MouseEventHandler(Panel1_MouseDown);
+                var mouseUpHandler = new System.Windows.Forms.MouseEventHandler(Panel1_MouseUp);
+                var mouseMoveHandler = new System.Windows.Forms.MouseEventHandler(Panel1_MouseMove);
                 if (_Panel1 != null)
                 {
-                    _Panel1.MouseDown -= handleradd;
-                    _Panel1.MouseUp -= handlerremove;
-                    _Panel1.MouseMove -= handlerremove1;
+                    _Panel1.MouseDown -= mouseDownHandler;
+                    _Panel1.MouseUp -= mouseUpHandler;
+                    _Panel1.MouseMove -= mouseMoveHandler;
                 }
 
                 _Panel1 = value;
                 if (_Panel1 != null)
                 {
-                    _Panel1.MouseDown += handleradd;
-                    _Panel1.MouseUp += handlerremove;
-                    _Panel1.MouseMove += handlerremove1;
+                    _Panel1.MouseDown += mouseDownHandler;
+                    _Panel1.MouseUp += mouseUpHandler;
+                    _Panel1.MouseMove += mouseMoveHandler;
                 }
             }
         }
@@ -501,13 +501,13 @@ namespace Cloner_V
 
         private bool draggable;
         private int mouseX;
-        private int MouseY;
+        private int mouseY;
 
         private void Panel1_MouseDown(object sender, MouseEventArgs e)
         {
             draggable = true;
             mouseX = Cursor.Position.X - Left;
-            MouseY = Cursor.Position.Y - Top;
+            mouseY = Cursor.Position.Y - Top;
         }
 
         private void Panel1_MouseUp(object sender, MouseEventArgs e)
@@ -519,7 +519,7 @@ namespace Cloner_V
         {
             if (draggable == true)
             {
-                Top = Cursor.Position.Y - MouseY;
+                Top = Cursor.Position.Y - mouseY;
                 Left = Cursor.Position.X - mouseX;
             }
         }

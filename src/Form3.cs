@@ -526,11 +526,8 @@ namespace Cloner_V
 
         private void Form3_Load(object sender, EventArgs e)
         {
-            ulong maxRamstr = Conversions.ToULong((My.MyProject.Computer.Info.TotalPhysicalMemory / 1024.0d / 1024.0d / 1024.0d).ToString("n2"));
-            ulong maxRam = maxRamstr;
-            vmRamvalue.Maximum = maxRam;
-            ulong minRam = 1UL;
-            vmRamvalue.Minimum = minRam;
+            vmRamvalue.Maximum = Conversions.ToULong((My.MyProject.Computer.Info.TotalPhysicalMemory / 1024.0d / 1024.0d / 1024.0d).ToString("n2"));
+            vmRamvalue.Minimum = 1UL;
         }
 
         private void PictureBox3_Click(object sender, EventArgs e)
@@ -558,7 +555,7 @@ namespace Cloner_V
                 string vmPath = SaveVM.FileName;
                 System.Diagnostics.Process createVM = new System.Diagnostics.Process();
                 createVM.StartInfo = new System.Diagnostics.ProcessStartInfo() { FileName = @"C:\Windows\System32\WindowsPowerShell\v1.0\powershell.exe" };
-                createVM.StartInfo.Arguments = "/C " + (@"New-VHD -Path " + QuoteArg(vmPath)) + (" -ParentPath ") + QuoteArg(My.MyProject.Forms.Form2.Label2.Text) + (" -Differencing;") + ("New-VM -Name ") + QuoteArg(vmNametxt.Text) + (" -MemoryStartupBytes ") + vmRamvalue.Value + ("GB -VHDPath ") + QuoteArg(vmPath) + (" -Generation 1 -SwitchName ") + QuoteArg(switchNametxt.Text);
+                createVM.StartInfo.Arguments = "/C New-VHD -Path " + QuoteArg(vmPath) + " -ParentPath " + QuoteArg(My.MyProject.Forms.Form2.Label2.Text) + " -Differencing;New-VM -Name " + QuoteArg(vmNametxt.Text) + " -MemoryStartupBytes " + vmRamvalue.Value + "GB -VHDPath " + QuoteArg(vmPath) + " -Generation 1 -SwitchName " + QuoteArg(switchNametxt.Text);
                 createVM.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
                 createVM.Start();
                 createVM.WaitForExit();
